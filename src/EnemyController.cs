@@ -3,6 +3,10 @@ using UnityEngine.UI;
 
 public partial class EnemyController : MonoBehaviour
 {
+    public Slider healthBar;
+    public float health;
+    public float speedSit;
+
     void Start()
     {
         healthBar.maxValue = health; // обновление отображения жизни

@@ -1,7 +1,14 @@
 using UnityEngine;
 
-public partial class PlayerСontroller : MonoBehaviour
+public partial class PlayerController : MonoBehaviour
 {
+    public bool PC;
+    public float _speed;
+    private Vector2 _moveInput;
+    public SpriteRenderer left, right, up, down;
+    private bool gameObjectEnemy;
+    private GameObject enemyGameObject;
+
     void Start()
     {
 
