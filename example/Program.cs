@@ -18,7 +18,6 @@ enemy.health = 3;
 enemy.speedSit = 5;
 enemy.healthBar = new() { value = 3 };
 Collider2D enemyCollider = enemyObject.AddComponent<Collider2D>();
-playerObject.SendMessage("Start");
 enemyObject.SendMessage("Start");
 bool inside = false;
 while (Console.ReadLine() is string line)
@@ -29,13 +28,14 @@ while (Console.ReadLine() is string line)
     Input.mouse0Down = line.EndsWith("click");
     Time.deltaTime = Time.fixedDeltaTime;
     playerObject.SendMessage("FixedUpdate");
-    if (!enemyObject.destroyed)
-        enemyObject.SendMessage("Update");
     Vector3 position = playerObject.transform.position, enemyPosition = enemyObject.transform.position;
     bool now = !enemyObject.destroyed && Math.Abs(position.x - enemyPosition.x) < 1 && Math.Abs(position.y - enemyPosition.y) < 1;
     if (now != inside)
         playerObject.SendMessage(now ? "OnTriggerEnter2D" : "OnTriggerExit2D", enemyCollider);
     inside = now;
+    playerObject.SendMessage("Update");
+    if (!enemyObject.destroyed)
+        enemyObject.SendMessage("Update");
     string shown = player.left.enabled ? "left" : player.right.enabled ? "right" : player.up.enabled ? "up" : "down";
     Console.WriteLine($"player {position.x:0.##} {position.y:0.##} {shown}; " + (enemyObject.destroyed ? "enemy destroyed" : $"enemy {enemy.health} bar {enemy.healthBar.value:0.##}"));
 }

@@ -57,7 +57,10 @@ public partial class PlayerController : MonoBehaviour
             up.enabled = false;
             down.enabled = true;
         }
+    }
 
+    void Update()
+    {
         if (gameObjectEnemy && Input.GetKeyDown(KeyCode.Mouse0))
         {
             // Each click deals 1 damage to the enemy last recorded in range.
@@ -85,7 +88,7 @@ public partial class PlayerController : MonoBehaviour
 
     public void OnTriggerExit2D(Collider2D other) { 
 
-        if (other.gameObject.CompareTag("Enemy"))
+        if (other.gameObject == enemyGameObject)
         {
             gameObjectEnemy = false;
             enemyGameObject = null;

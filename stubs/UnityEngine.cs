@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what src/ and example/ use.
+// Stand-in for the Unity engine.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
