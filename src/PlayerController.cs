@@ -6,7 +6,7 @@ public partial class PlayerController : MonoBehaviour
     public float _speed;
     private Vector2 _moveInput;
     public SpriteRenderer left, right, up, down;
-    private bool gameObjectEnemy;
+    private bool enemyInRange;
     private GameObject enemyGameObject;
 
     void Start()
@@ -61,7 +61,7 @@ public partial class PlayerController : MonoBehaviour
 
     void Update()
     {
-        if (gameObjectEnemy && Input.GetKeyDown(KeyCode.Mouse0))
+        if (enemyInRange && Input.GetKeyDown(KeyCode.Mouse0))
         {
             // Each click deals 1 damage to the enemy last recorded in range.
             PlayerAttack(enemyGameObject,1);
@@ -79,7 +79,7 @@ public partial class PlayerController : MonoBehaviour
 
         if (other.gameObject.CompareTag("Enemy"))
         {
-            gameObjectEnemy = true;
+            enemyInRange = true;
             // Only the most recently entered enemy is kept.
             enemyGameObject = other.gameObject;
         }
@@ -90,7 +90,7 @@ public partial class PlayerController : MonoBehaviour
 
         if (other.gameObject == enemyGameObject)
         {
-            gameObjectEnemy = false;
+            enemyInRange = false;
             enemyGameObject = null;
         }
     
