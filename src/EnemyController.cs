@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class EnemyController : MonoBehaviour
+public class EnemyController : MonoBehaviour
 {
     public Slider healthBar;
     public float health;
